@@ -437,7 +437,7 @@ public partial class AppData : SaveRecorder
 
         public long SubMoney(int sub)
         {
-            save_.lngs[SAVEL_MONEY] = Clamp(save_.lngs[SAVEL_MONEY] + sub, long.MinValue, long.MaxValue);
+            save_.lngs[SAVEL_MONEY] = Clamp(save_.lngs[SAVEL_MONEY] - sub, long.MinValue, long.MaxValue);
             return save_.lngs[SAVEL_MONEY];
         }
 

@@ -1,0 +1,10 @@
+namespace form
+{
+	public class GameForm : MyFormBase
+	{
+		public GameForm()
+			: base(main.AppData.FORMID_GAME)
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace form
+{
+	public class TitleForm : MyFormBase
+	{
+		public TitleForm()
+			: base(main.AppData.FORMID_TITLE)
+		{
+		}
+	}
+}
