@@ -266,8 +266,8 @@ public partial class AppData : SaveRecorder
             int zLow = ZLOW;
             getCellLocation_tmp[0] = x + y * game.Map.STEP_X / game.Map.STEP_Y - game.Map.STEP_X + game.Map.STEP_X * zLow;
             getCellLocation_tmp[1] = y - x * game.Map.STEP_Y / game.Map.STEP_X + game.Map.STEP_Y + game.Map.STEP_Y * zLow;
-            getCellLocation_tmp[0] = (getCellLocation_tmp[0] / game.Map.STEP_X - zLow) / 2;
-            getCellLocation_tmp[1] = (getCellLocation_tmp[1] / game.Map.STEP_Y - zLow) / 2;
+            getCellLocation_tmp[0] = (getCellLocation_tmp[0] / game.Map.STEP_X + zLow) / 2 - zLow;
+            getCellLocation_tmp[1] = (getCellLocation_tmp[1] / game.Map.STEP_Y + zLow) / 2 - zLow;
             return getCellLocation_tmp;
         }
 
