@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using data;
 using main;
 
@@ -49,7 +50,7 @@ namespace game
 			}
 			nodes[yi][xi][AppData.NODE_COST] = 0;
 			// 幅優先: 一歩ずつ同じコストなので、先に入ったものから確定する
-			System.Collections.Generic.Queue<int[]> open = new System.Collections.Generic.Queue<int[]>();
+			Queue<int[]> open = new Queue<int[]>();
 			open.Enqueue(nodes[yi][xi]);
 			while (open.Count > 0)
 			{
