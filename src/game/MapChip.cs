@@ -1,3 +1,4 @@
+using bririlin.unity.util;
 using main;
 
 namespace game
@@ -31,7 +32,7 @@ namespace game
 		public bool Check(int flag)
 		{
 			data.ChipModel model = GetModel();
-			return model != null && (model.flags_ & flag) != 0;
+			return model != null && BitUtil.Check(model.flags_, flag);
 		}
 
 		public Building GetBuilding()
