@@ -45,7 +45,7 @@ namespace game
 		/// </summary>
 		public Building GetBuilding(bool includeConstruction)
 		{
-			if (building_ != null && building_.IsConstructing() && !includeConstruction)
+			if (IsConstructing() && !includeConstruction)
 			{
 				return null;
 			}
