@@ -46,8 +46,7 @@ public partial class AppData : SaveRecorder
             Vector vector = new Vector();
             for (int i = 0; i < count; i++)
             {
-                Human human = new Human();
-                vector.AddElement(human);
+                vector.AddElement(new Human());
             }
             for (int j = 0; j < vector.Size(); j++)
             {
@@ -189,14 +188,12 @@ public partial class AppData : SaveRecorder
                     resSound_.sound[BGM[i]].Stop();
                 }
             }
-            SoundPlayer instance = SoundPlayer.GetInstance();
-            instance.Play(resSound_.sound[bgm]);
+            SoundPlayer.GetInstance().Play(resSound_.sound[bgm]);
         }
 
         public void PlaySe(int se)
         {
-            SoundPlayer instance = SoundPlayer.GetInstance();
-            instance.Play(resSound_.sound[se]);
+            SoundPlayer.GetInstance().Play(resSound_.sound[se]);
         }
 
         public void PlayJingle(int jingle)
@@ -263,11 +260,10 @@ public partial class AppData : SaveRecorder
         /// </summary>
         public int[] GetCellLocation(int x, int y)
         {
-            int zLow = ZLOW;
-            getCellLocation_tmp[0] = x + y * game.Map.STEP_X / game.Map.STEP_Y - game.Map.STEP_X + game.Map.STEP_X * zLow;
-            getCellLocation_tmp[1] = y - x * game.Map.STEP_Y / game.Map.STEP_X + game.Map.STEP_Y + game.Map.STEP_Y * zLow;
-            getCellLocation_tmp[0] = (getCellLocation_tmp[0] / game.Map.STEP_X + zLow) / 2 - zLow;
-            getCellLocation_tmp[1] = (getCellLocation_tmp[1] / game.Map.STEP_Y + zLow) / 2 - zLow;
+            getCellLocation_tmp[0] = x + y * game.Map.STEP_X / game.Map.STEP_Y - game.Map.STEP_X + game.Map.STEP_X * ZLOW;
+            getCellLocation_tmp[1] = y - x * game.Map.STEP_Y / game.Map.STEP_X + game.Map.STEP_Y + game.Map.STEP_Y * ZLOW;
+            getCellLocation_tmp[0] = (getCellLocation_tmp[0] / game.Map.STEP_X + ZLOW) / 2 - ZLOW;
+            getCellLocation_tmp[1] = (getCellLocation_tmp[1] / game.Map.STEP_Y + ZLOW) / 2 - ZLOW;
             return getCellLocation_tmp;
         }
 
@@ -316,7 +312,7 @@ public partial class AppData : SaveRecorder
         /// </summary>
         public long IntsToLong(int hi, int lo)
         {
-            return ((long)hi << 32) | (long)(uint)lo;
+            return ((long)hi << 32) | (uint)lo;
         }
 
         public long GetHighScore()
@@ -419,7 +415,7 @@ public partial class AppData : SaveRecorder
 
         public void DrawIcon(Graphics g, int x, int y, int icon)
         {
-            resCom_.DrawSeb(g, (float)x, (float)y, RESCOM_SEB_ICON, icon);
+            resCom_.DrawSeb(g, x, y, RESCOM_SEB_ICON, icon);
         }
 
         public long AddMoney(int add)
@@ -932,8 +928,7 @@ public partial class AppData : SaveRecorder
                 {
                     continue;
                 }
-                bool found = CheckTermScript(itemData_[i].termsScript_);
-                if (found)
+                if (CheckTermScript(itemData_[i].termsScript_))
                 {
                     SetFindItem(i, popup);
                     result = true;
@@ -1153,7 +1148,7 @@ public partial class AppData : SaveRecorder
                 // Null chips, unreachable chips and, unless includeConstruction is set, chips
                 // under construction keep int.MaxValue and are dropped.
                 costs[i] = int.MaxValue;
-                if (mapchips[i] == null || ((mapchips[i].IsConstructing() && !includeConstruction)))
+                if (mapchips[i] == null || (mapchips[i].IsConstructing() && !includeConstruction))
                 {
                     continue;
                 }
@@ -1183,15 +1178,13 @@ public partial class AppData : SaveRecorder
                 ChipModel model = buildings[i].GetModel();
                 cellCount += model.sizeWidth_ * model.sizeHeight_;
             }
-            int[] costs = null;
-            MapChip[] chips = null;
             if (adjustLinkedBuildings_tcost.Length < cellCount)
             {
                 adjustLinkedBuildings_tcost = new int[cellCount];
                 adjustLinkedBuildings_mapchips = new MapChip[cellCount];
             }
-            costs = adjustLinkedBuildings_tcost;
-            chips = adjustLinkedBuildings_mapchips;
+            int[] costs = adjustLinkedBuildings_tcost;
+            MapChip[] chips = adjustLinkedBuildings_mapchips;
             // The pooled buffers can be longer than cellCount, so the whole length is reset.
             // Entries left from an earlier call would otherwise reach AdjustMapChip.
             for (int i = 0; i < costs.Length; i++)
