@@ -365,7 +365,7 @@ namespace main
 						System.String money = "+" + form.MyFormBase.YEN("円", arg[0]);
 						
 						int width = font.StringWidth(money);
-						g.SetColor(Graphics.GetColorOfRGB(60, ZLOW, 200));
+						g.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
 						g.DrawString(bririlin.unity.ui.TextFormat.Create("10"), "所持金", left + (int) (208.0 * scaleX) - width - 3, height + 6 + jaOff, 4);
 						
 						g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
@@ -415,8 +415,8 @@ namespace main
 					
 					if (updn)
 					{
-						int the = sec - POPSPEED;
-						int py0 = height + 20 - 15 - the / 14 % 2;
+						int elapsed = sec - POPSPEED;
+						int py0 = height + 20 - 15 - elapsed / 14 % 2;
 						resCom_.DrawSeb(g, right2 - (int) (16.0 * scaleX), py0, RESCOM_SEB_UP);
 					}
 				}
@@ -434,13 +434,12 @@ namespace main
 				System.Object[] o = (System.Object[]) popupMessages_.ElementAt(i);
 				int[] intary = (int[]) o[PMSG_INTARY];
 				
-				if ((intary[PMSGINT_WAIT] -= 1) > 0)
+				if (-- intary[PMSGINT_WAIT] > 0)
 				{
 					continue;
 				}
 				
-				int sec = intary[PMSGINT_START];
-				sec = intary[PMSGINT_START] = sec + 1;
+				int sec = ++ intary[PMSGINT_START];
 				int sec2 = POPSPEED * 2 + intary[PMSGINT_LENGTH];
 				
 				if (sec > sec2)
@@ -501,30 +500,30 @@ namespace main
 			bool minus = value < 0;
 			if (value < 0)
 				value *= - 1;
-			long number = 1;
-			long number2 = 1;
+			long digits = 1;
+			long divisor = 1;
 			long tmp = value;
 			while (tmp / 10 > 0)
 			{
 				tmp /= 10;
-				number2 *= 10;
-				number += 1;
+				divisor *= 10;
+				digits += 1;
 			}
 			
-			long num3 = number + StringEx.Length(header) + StringEx.Length(footer);
+			long newWidth = digits + StringEx.Length(header) + StringEx.Length(footer);
 			if (minus)
 			{
-				num3 += 1;
+				newWidth += 1;
 			}
-			num3 = num3 * (width + padding) - padding;
+			newWidth = newWidth * (width + padding) - padding;
 			
 			if ((anchor & 2) != 0)
 			{
-				x -= (int) num3 / 2;
+				x -= (int) newWidth / 2;
 			}
 			else if ((anchor & 4) != 0)
 			{
-				x -= (int) num3;
+				x -= (int) newWidth;
 			}
 			
 			if ((anchor & 32) != 0)
@@ -561,11 +560,11 @@ namespace main
 			}
 			
 			tmp = value;
-			for (int i = 0; i < number; ++ i)
+			for (int i = 0; i < digits; ++ i)
 			{
-				resCom_.seb[seb].DrawFrame(g, x, y, resCom_.img, (int) (tmp / number2), - 1);
-				tmp %= number2;
-				number2 /= 10;
+				resCom_.seb[seb].DrawFrame(g, x, y, resCom_.img, (int) (tmp / divisor), - 1);
+				tmp %= divisor;
+				divisor /= 10;
 				x += width + padding;
 			}
 			for (int i = 0; i < StringEx.Length(footer); ++ i)
@@ -670,9 +669,9 @@ namespace main
 			for (int i = line; i < script.Length; ++ i)
 			{
 				int[] param = script[i];
-				int num = param[0];
+				int command = param[0];
 				
-				switch (num)
+				switch (command)
 				{
 					
 					case 5:
@@ -688,10 +687,10 @@ namespace main
 					default: 
 						if (0 < popupMessages_.Size())
 						{
-							if (num == 15
-									|| num == 6
-									|| num == 18
-									|| num == EventData.SCR_PLAN)
+							if (command == 15
+									|| command == EventData.SCR_TALK
+									|| command == 18
+									|| command == EventData.SCR_PLAN)
 							{
 								// 飛び出しメッセージがある場合はバッファリングする
 								AddPopupScriptBuffer(param, - 1, null);

@@ -1200,11 +1200,11 @@ public partial class AppData : SaveRecorder
                     continue;
                 }
                 Building building = buildings[i];
-                ChipModel model2 = building.GetModel();
+                ChipModel model = building.GetModel();
                 bool skip = building.IsConstructing() && !includeConstruction;
-                for (int j = 0; j < model2.sizeHeight_; j++)
+                for (int j = 0; j < model.sizeHeight_; j++)
                 {
-                    for (int k = 0; k < model2.sizeWidth_; k++)
+                    for (int k = 0; k < model.sizeWidth_; k++)
                     {
                         // A footprint extends toward lower indices from the building's xi_ and
                         // yi_. The cell read here is (xi_ - k, yi_ - j).
