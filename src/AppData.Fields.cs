@@ -19,10 +19,6 @@ namespace main
 
 		public Vector popupMessages_ = new Vector() ;
 	
-		/// <summary>
-		/// Starts as an empty array, not null, so length checks and loops work before any models
-		/// are assigned.
-		/// </summary>
 		public data.ChipModel[] chipModels_ = new data.ChipModel[0] ;
 		public Vector effect_ = new Vector() ;
 		public Vector destructSmokes_ = new Vector();
@@ -33,9 +29,6 @@ namespace main
 		public int scriptArgVisitMoney_ = -1;
 		public int scriptArgVisitSatisfaction_ = -1;
 
-		/// <summary>
-		/// 256 slots, each an int array of GOBJP_END fields, all allocated up front.
-		/// </summary>
 		public int[][] gameObjectPool_ = JTool.MakeArray<int[][]>(new int[]{256,GOBJP_END}) ;
 
 		public Vector lodgingLog_ = new Vector();
@@ -45,10 +38,6 @@ namespace main
 		internal int[] drawMoney_tmp1 = new int[20];
 		internal int[] drawMoney_tmp2 = new int[20];
 
-		/// <summary>
-		/// Scratch arrays sized per method, allocated once with this object rather than on each
-		/// call.
-		/// </summary>
 		int[] getIsometricView_tmp = new int[2];
 		int[] getCellCenter_tmp = new int[2];
 		int[] getCellLocation_tmp = new int[2];

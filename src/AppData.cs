@@ -14,10 +14,6 @@ public partial class AppData : SaveRecorder {
 
 	//GameObject識別子
 	public const int GOBJTYPE_FUKIDASHI = 0;
-	/// <summary>
-	/// These type codes are const, so they are copied into every call site at compile time;
-	/// changing one needs a rebuild of all code that uses it, not just this file.
-	/// </summary>
 	public const int GOBJTYPE_HUMAN = 1;
 	public const int GOBJTYPE_MAPCHIP = 2;
 	public const int GOBJTYPE_MAPCHIP_LOW = 3;
@@ -28,10 +24,6 @@ public partial class AppData : SaveRecorder {
 	public const int GOBJTYPE_CAMERA = 8;
 	public const int GOBJTYPE_LODGING_NEXT = 9;
 	
-	/// <summary>
-	/// ZLOW is also const and is baked into callers the same way; it does not follow the
-	/// runtime-assigned statics below.
-	/// </summary>
 	public const int ZLOW = 100;
 
 	//インスタンス
@@ -41,18 +33,10 @@ public partial class AppData : SaveRecorder {
 
 	//アプリケーションバージョン
 	public static int APPLI_VERSION;
-	/// <summary>
-	/// From here on, the identifiers are plain static ints, not const. Each one reads 0 until
-	/// something assigns it, so any two unassigned IDs compare equal.
-	/// </summary>
 	public static int REGIST_WAIT;
 	
 	//フォーム
 	public BootForm frmBoot_;
-	/// <summary>
-	/// The form references are per instance, while the FORMID values below are shared statics.
-	/// Swapping the AppData instance replaces the forms but keeps the IDs.
-	/// </summary>
 	public TitleForm frmTitle_;
 	public GameForm frmGame_;
 	
@@ -241,10 +225,6 @@ public partial class AppData : SaveRecorder {
 
 	public static int RESCOM_SEB_SAVELOAD;
 
-	/// <summary>
-	/// Resource managers are instance fields. The RESCOM indices that address them are static, so
-	/// the indices stay valid only while the loaded resource keeps the same layout.
-	/// </summary>
 	public ResourceManager resCom_;
 	
 	public static int CURSOR_NORMAL;	//通常
@@ -348,10 +328,6 @@ public partial class AppData : SaveRecorder {
 	public static int HEAD_RELAX;
 	public static int HEAD_EAT;
 	public static int HEAD_SLEEP;
-	/// <summary>
-	/// bodyHeadHeight_ is a per-instance array and starts null. Nothing in this file sizes or fills
-	/// it.
-	/// </summary>
 	public int[] bodyHeadHeight_;
 	public ResourceManager resHead_;
 	
@@ -546,11 +522,6 @@ public partial class AppData : SaveRecorder {
 	//パッドモード
 	public static int SYSSAVEI_PADMODE;
 
-	/// <summary>
-	/// SYSSAVEI_END follows every SYSSAVEI index in declaration order. Declaration order has no
-	/// effect on the values these non-const fields receive, so the assigned numbers, not this
-	/// order, decide the save layout.
-	/// </summary>
 	public static int SYSSAVEI_END;
 	public static int[] defSysSaveI_;
 
@@ -588,10 +559,6 @@ public partial class AppData : SaveRecorder {
 	public static int SYSSAVEB_EFFICACIES_MALE;
 	public static int SYSSAVEB_EFFICACIES_FEMALE;
 	public static int SYSSAVEB_END;
-	/// <summary>
-	/// defSysSaveB_ is jagged. Each slot is its own byte array, so an unset slot stays null rather
-	/// than empty.
-	/// </summary>
 	public static byte[][] defSysSaveB_;
 	
 	//システムデータ
@@ -1391,10 +1358,6 @@ public partial class AppData : SaveRecorder {
 	public static int LOG_TYPE;
 	public static int LOG_ARG;
 	public static int LOG_END;
-	/// <summary>
-	/// LOGMAX is separate from LOG_END. LOG_END closes the fields of one log entry, whereas LOGMAX
-	/// is a distinct value from the entry layout.
-	/// </summary>
 	public static int LOGMAX;
 
 	//経営記録文字列は常に元の配列を残しておく必要がある
@@ -1419,17 +1382,10 @@ public partial class AppData : SaveRecorder {
 	public int settleX_;
 	public int settleY_;
 	
-	/// <summary>
-	/// These private static scratch arrays are shared by every instance and caller. Two uses that
-	/// overlap would overwrite each other's contents.
-	/// </summary>
 	private static int[] adjustMapChip_cost;
 	private static int[] adjustLinkedBuildings_tcost;
 	private static MapChip[] adjustLinkedBuildings_mapchips;
 	
-	/// <summary>
-	/// getAllStock_tmp is an instance scratch buffer and starts null.
-	/// </summary>
 	private int[] getAllStock_tmp;
 	
 	/**
@@ -1519,9 +1475,6 @@ public partial class AppData : SaveRecorder {
 	//吹き出し文言
 	public static readonly string[] FUKIDASHITEXT;
 	
-	/// <summary>
-	/// drawZObjects_tmp is another static scratch buffer shared across all instances.
-	/// </summary>
 	private static bool[] drawZObjects_tmp;
 	
 	//分割写真温泉マージン
